@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class AdsManager : MonoBehaviour {
+
+	public static bool showLogMsgs = true;
+	public static bool adsRemoved;
+
+	public static void RemoveAds () {
+		adsRemoved = true;
+	}
+}
