@@ -10,13 +10,14 @@ public class InAppDialog : MonoBehaviour {
 
 	void Start () {
 		btnList = GetComponentsInChildren<inApp_Button> ();
+		m_StoreExtensionProvider = CodelessIAPStoreListener.Instance.ExtensionProvider;
 	}
 
 
 
 	public void RestorePurchases()
 	{
-
+		m_StoreExtensionProvider.GetExtension<IAppleExtensions> ().RestoreTransactions ((bool result) => Debug.Log ("RestorePurchases result: " + result));
 
 
 	}
