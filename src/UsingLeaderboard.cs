@@ -16,7 +16,7 @@ public class UsingLeaderboard : MonoBehaviour {
 		PlayGamesPlatform.InitializeInstance (PlayGamesClientConfiguration.DefaultConfiguration);
 		PlayGamesPlatform.Activate();
 
-		AuthonicatePlayer ();
+		AuthenticatePlayer ();
 
 		if (mainMenuUserName != null) {
 			mainMenuUserName.text = PlayerPrefs.GetString ("userName", "-");
@@ -26,7 +26,7 @@ public class UsingLeaderboard : MonoBehaviour {
 		}
 		}
 
-	void AuthonicatePlayer(){
+	void AuthenticatePlayer(){
 	
 		PlayGamesPlatform.DebugLogEnabled = true;
 		PlayGamesPlatform.Activate ();
