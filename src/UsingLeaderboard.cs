@@ -34,7 +34,7 @@ public class UsingLeaderboard : MonoBehaviour {
 	
 		if (!Social.localUser.authenticated) {
 		
-			Social.Active.localUser.Authenticate (ProcessAuthentiation);
+			Social.Active.localUser.Authenticate (ProcessAuthentication);
 		
 		} else {
 			FillData();
@@ -59,7 +59,7 @@ public class UsingLeaderboard : MonoBehaviour {
 }
 	
 
-	void ProcessAuthentiation( bool success )
+	void ProcessAuthentication( bool success )
 	{
 		
 		
